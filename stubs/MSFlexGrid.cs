@@ -277,7 +277,8 @@ namespace MSFlexGridLib
 				}
 				for (int r = 0; r < rowHeadings.Length; r++)
 				{
-					set_TextMatrix(r, 0, rowHeadings[r].TrimStart('<', '^', '>'));
+					if (rowHeadings[r].Length > 0)
+						set_TextMatrix(r, 0, rowHeadings[r].TrimStart('<', '^', '>'));
 				}
 			}
 		}
