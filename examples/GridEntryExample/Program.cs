@@ -18,7 +18,11 @@ namespace GridEntryExample
 			{
 				grid.Cols = 5;
 				grid.Rows = 6;
-				grid.FormatString = "^No.|<Item          |>Quantity |>Price     |^Notes  ";
+				grid.FormatString = "^No.|<Item|>Quantity|>Price|<Notes";
+				for (int c = 1; c < 5; c++)
+				{
+					grid.set_ColWidth(c, 1500);
+				}
 				short col = 2, totalRow = 5, maxLength = 4;
 				var format = WhatFormat.fmtInteger;
 				var control = WhatControl.ctlUpDown;

@@ -187,13 +187,13 @@ namespace prjGridEntry
 			var control = (WhatControl) Setting(controls, col);
 			short maxLength = Setting(maxLengths, col);
 			int x = grid.Left + grid.CellLeft / Twips, y = grid.Top + grid.CellTop / Twips, width = grid.CellWidth / Twips, height = grid.CellHeight / Twips;
-			int buttonWidth = control == WhatControl.ctlTextBox ? 0 : height;
+			int buttonWidth = control == WhatControl.ctlUpDown ? 2 * height : control == WhatControl.ctlCmdButton ? height : 0;
 			txt.MaxLength = maxLength > 0 ? maxLength : short.MaxValue;
 			txt.SetBounds(x, y, width - buttonWidth, height);
 			txt.Text = grid.Text;
-			up.SetBounds(x + width - buttonWidth, y, buttonWidth, height / 2);
-			down.SetBounds(x + width - buttonWidth, y + height / 2, buttonWidth, height - height / 2);
-			cmd.SetBounds(x + width - buttonWidth, y, buttonWidth, height);
+			up.SetBounds(x + width - 2 * height, y, height, height);
+			down.SetBounds(x + width - height, y, height, height);
+			cmd.SetBounds(x + width - height, y, height, height);
 			up.Visible = down.Visible = control == WhatControl.ctlUpDown;
 			cmd.Visible = control == WhatControl.ctlCmdButton;
 			txt.Visible = true;
