@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,7 +73,7 @@ namespace MSFlexGridLib
 					MoveTo(cell.RowIndex, cell.ColumnIndex);
 				}
 			};
-			grid.CellClick += (s, e) => BigSelection(e.RowIndex, e.ColumnIndex);
+			grid.CellMouseUp += (s, e) => BigSelection(e.RowIndex, e.ColumnIndex);
 			grid.CellFormatting += (s, e) =>
 			{
 				if (e.CellStyle.Alignment == DataGridViewContentAlignment.NotSet)
@@ -273,15 +274,20 @@ namespace MSFlexGridLib
 						set_FixedAlignment(c, (short) (align * 3 + 1));
 					}
 					set_TextMatrix(0, c, text);
-					grid.Columns[c].Width = Math.Max(TextRenderer.MeasureText(text, Font).Width + 8, grid.Columns[c].MinimumWidth);
+					grid.Columns[c].Width = Math.Max(TextWidth(text), grid.Columns[c].MinimumWidth);
 				}
 				for (int r = 0; r < rowHeadings.Length; r++)
 				{
 					if (rowHeadings[r].Length > 0)
-						set_TextMatrix(r, 0, rowHeadings[r].TrimStart('<', '^', '>'));
+					{
+						set_TextMatrix(r, 0, rowHeadings[r]);
+						grid.Columns[0].Width = Math.Max(TextWidth(rowHeadings[r]), grid.Columns[0].Width);
+					}
 				}
 			}
 		}
+
+		private int TextWidth(string text) => TextRenderer.MeasureText(text, Font).Width + 8;
 
 		public void AddItem(string item, object index)
 		{
@@ -473,8 +479,20 @@ namespace MSFlexGridLib
 		public string ToolTipText { get => toolTip.GetToolTip(grid); set => toolTip.SetToolTip(grid, value); }
 		public MousePointerSettings MousePointer { get => mousePointer; set { mousePointer = value; SetCursor(); } }
 		public stdole.StdPicture MouseIcon { get => mouseIcon; set { mouseIcon = value; SetCursor(); } }
-		private void SetCursor() => grid.Cursor = mousePointer == MousePointerSettings.flexCustom && mouseIcon is stdole.OlePicture picture
-			? new Cursor(((Bitmap) picture.Image).GetHicon()) : (int) mousePointer < cursors.Length ? cursors[(int) mousePointer] : Cursors.Default;
+		private void SetCursor()
+		{
+			if (mousePointer == MousePointerSettings.flexCustom && mouseIcon is stdole.OlePicture picture)
+			{
+				var icon = new MemoryStream();
+				Icon.FromHandle(new Bitmap(picture.Image, 32, 32).GetHicon()).Save(icon); // cursors are 32 pixels square
+				icon.Position = 0;
+				grid.Cursor = new Cursor(icon);
+			}
+			else
+			{
+				grid.Cursor = (int) mousePointer < cursors.Length ? cursors[(int) mousePointer] : Cursors.Default;
+			}
+		}
 
 		public bool Redraw
 		{
