@@ -180,7 +180,7 @@ namespace prjGridEntry
 		public void PutTextBox()
 		{
 			int row = grid.Row, col = grid.Col;
-			if (!appear || row < grid.FixedRows || col < grid.FixedCols || disabledCols.Contains(col) || disabledRows.Contains(row))
+			if (!appear || row < grid.FixedRows || col < grid.FixedCols || Disabled(row, col))
 			{
 				return;
 			}
@@ -243,6 +243,8 @@ namespace prjGridEntry
 			PaintCells(intCol, intCol, grid.FixedCols, grid.Cols - 1);
 		}
 
+		private bool Disabled(int row, int col) => disabledCols.Contains(col) || disabledRows.Contains(row);
+
 		// Disabled cells are painted in the disabled colour, the others in the enabled one.
 		private void PaintCells(int firstRow, int lastRow, int firstCol, int lastCol)
 		{
@@ -253,7 +255,7 @@ namespace prjGridEntry
 			{
 				for (int c = firstCol; c <= lastCol; c++)
 				{
-					var state = disabledCols.Contains(c) || disabledRows.Contains(r) ? enumColors.clrDisabled : enumColors.clrEnabled;
+					var state = Disabled(r, c) ? enumColors.clrDisabled : enumColors.clrEnabled;
 					grid.Row = r;
 					grid.Col = c;
 					grid.CellBackColor = ColorEnum(ref state);
