@@ -16,6 +16,9 @@ public class GridEntryTests : GridForm
 		var unshown = new AxGridEntry();
 		Assert.Throws<AxGridEntry.InvalidActiveXStateException>(() => unshown.Rows);
 		Assert.IsType<GridEntry>(grid.GetOcx());
+		var other = typeof(_GridEntry).GUID;
+		var none = Assert.Throws<System.Runtime.InteropServices.COMException>(() => ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) grid.GetOcx()).FindConnectionPoint(ref other, out _));
+		Assert.Equal(unchecked((int) 0x80040200), none.ErrorCode);
 		int entered = 0;
 		grid.EnterCell += (s, e) => entered++;
 		grid.Col = 0;

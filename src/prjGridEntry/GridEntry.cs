@@ -385,10 +385,10 @@ namespace prjGridEntry
 		public void set_ColAlignment(int index, short param0) => grid.set_ColAlignment(index, param0);
 		public short get_ColAlignment(int index) => grid.get_ColAlignment(index);
 
-		// The connection point of __GridEntry: the host advises its sink here.
+		// The connection point of __GridEntry: the host advises its sink here; any other fails with CONNECT_E_NOCONNECTION.
 		public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
 		{
-			ppCP = riid == typeof(__GridEntry).GUID ? this : null;
+			ppCP = riid == typeof(__GridEntry).GUID ? this : throw new COMException("No connection point for " + riid, unchecked((int) 0x80040200));
 		}
 
 		public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
