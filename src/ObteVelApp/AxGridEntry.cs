@@ -56,7 +56,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("blnScrollGRid", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.blnScrollGRid = (bool) (value);
+				ocx.blnScrollGRid = value;
 			}
 		}
 		
@@ -119,7 +119,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlEnabled", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Enabled = (bool) (value);
+				ocx.Enabled = value;
 			}
 		}
 		
@@ -182,7 +182,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("AllowBigSelection", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.AllowBigSelection = (bool) (value);
+				ocx.AllowBigSelection = value;
 			}
 		}
 		
@@ -308,7 +308,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("CtlCausesValidation", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.CausesValidation = (bool) (value);
+				ocx.CausesValidation = value;
 			}
 		}
 		
@@ -465,7 +465,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("FocusRect", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.FocusRect = ((MSFlexGridLib.FocusRectSettings) (value));
+				ocx.FocusRect = value;
 			}
 		}
 		
@@ -743,7 +743,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("Redraw", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.Redraw = (bool) (value);
+				ocx.Redraw = value;
 			}
 		}
 		
@@ -869,7 +869,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("ScrollTrack", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.ScrollTrack = (bool) (value);
+				ocx.ScrollTrack = value;
 			}
 		}
 		
@@ -911,7 +911,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("TextStyle", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.TextStyle = ((MSFlexGridLib.TextStyleSettings) (value));
+				ocx.TextStyle = value;
 			}
 		}
 		
@@ -932,7 +932,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("TextStyleFixed", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.TextStyleFixed = ((MSFlexGridLib.TextStyleSettings) (value));
+				ocx.TextStyleFixed = value;
 			}
 		}
 		
@@ -1037,7 +1037,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("WordWrap", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.WordWrap = (bool) (value);
+				ocx.WordWrap = value;
 			}
 		}
 		
@@ -1122,7 +1122,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("AllowSelectionHighlight", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.AllowSelectionHighlight = (bool) (value);
+				ocx.AllowSelectionHighlight = value;
 			}
 		}
 		
@@ -1143,7 +1143,7 @@ namespace AxprjGridEntry
 				{
 					throw new AxHost.InvalidActiveXStateException("NoNegativeForUpDownClick", AxHost.ActiveXInvokeKind.PropertySet);
 				}
-				ocx.NoNegativeForUpDownClick = (bool) (value);
+				ocx.NoNegativeForUpDownClick = value;
 			}
 		}
 		
@@ -1315,7 +1315,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_TextMatrix", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_TextMatrix(row, col, ( param0));
+			ocx.set_TextMatrix(row, col, param0);
 		}
 		
 		public virtual string get_TextMatrix(int row, int col)
@@ -1333,7 +1333,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_RowPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_RowPosition((int) (index), (int) ( param0));
+			ocx.set_RowPosition(index, param0);
 		}
 		
 		public virtual int get_RowPos(int index)
@@ -1342,7 +1342,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_RowPos", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_RowPos((int) (index));
+			return ocx.get_RowPos(index);
 		}
 		
 		public virtual bool get_RowIsVisible(int index)
@@ -1351,7 +1351,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_RowIsVisible", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_RowIsVisible((int) (index));
+			return ocx.get_RowIsVisible(index);
 		}
 		
 		public virtual void set_RowHeight(int index, int param0)
@@ -1360,7 +1360,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_RowHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_RowHeight((int) (index), (int) ( param0));
+			ocx.set_RowHeight(index, param0);
 		}
 		
 		public virtual int get_RowHeight(int index)
@@ -1369,7 +1369,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_RowHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_RowHeight((int) (index));
+			return ocx.get_RowHeight(index);
 		}
 		
 		public virtual void set_RowData(int index, int param0)
@@ -1378,7 +1378,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_RowData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_RowData((int) (index), param0);
+			ocx.set_RowData(index, param0);
 		}
 		
 		public virtual int get_RowData(int index)
@@ -1387,7 +1387,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_RowData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_RowData((int) (index));
+			return ocx.get_RowData(index);
 		}
 		
 		public virtual void RemoveItem(int index)
@@ -1396,7 +1396,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("RemoveItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.RemoveItem((int) (index));
+			ocx.RemoveItem(index);
 		}
 		
 		public virtual void set_MergeRow(int index, bool param0)
@@ -1405,7 +1405,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_MergeRow", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_MergeRow((int) (index), (bool) ( param0));
+			ocx.set_MergeRow(index, param0);
 		}
 		
 		public virtual bool get_MergeRow(int index)
@@ -1414,7 +1414,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_MergeRow", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_MergeRow((int) (index));
+			return ocx.get_MergeRow(index);
 		}
 		
 		public virtual void set_MergeCol(int index, bool param0)
@@ -1423,7 +1423,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_MergeCol", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_MergeCol((int) (index), (bool) ( param0));
+			ocx.set_MergeCol(index, param0);
 		}
 		
 		public virtual bool get_MergeCol(int index)
@@ -1432,7 +1432,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_MergeCol", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_MergeCol((int) (index));
+			return ocx.get_MergeCol(index);
 		}
 		
 		public virtual void set_FixedAlignment(int index, short param0)
@@ -1441,7 +1441,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_FixedAlignment", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_FixedAlignment((int) (index), (short) ( param0));
+			ocx.set_FixedAlignment(index, param0);
 		}
 		
 		public virtual short get_FixedAlignment(int index)
@@ -1450,7 +1450,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_FixedAlignment", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_FixedAlignment((int) (index));
+			return ocx.get_FixedAlignment(index);
 		}
 		
 		public virtual void set_ColWidth(int index, int param0)
@@ -1459,7 +1459,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_ColWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_ColWidth((int) (index), (int) ( param0));
+			ocx.set_ColWidth(index, param0);
 		}
 		
 		public virtual int get_ColWidth(int index)
@@ -1468,7 +1468,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_ColWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_ColWidth((int) (index));
+			return ocx.get_ColWidth(index);
 		}
 		
 		public virtual void set_ColPosition(int index, int param0)
@@ -1477,7 +1477,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_ColPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_ColPosition((int) (index), (int) ( param0));
+			ocx.set_ColPosition(index, param0);
 		}
 		
 		public virtual int get_ColPos(int index)
@@ -1486,7 +1486,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_ColPos", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_ColPos((int) (index));
+			return ocx.get_ColPos(index);
 		}
 		
 		public virtual bool get_ColIsVisible(int index)
@@ -1495,7 +1495,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_ColIsVisible", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_ColIsVisible((int) (index));
+			return ocx.get_ColIsVisible(index);
 		}
 		
 		public virtual void set_ColData(int index, int param0)
@@ -1504,7 +1504,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_ColData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_ColData((int) (index), param0);
+			ocx.set_ColData(index, param0);
 		}
 		
 		public virtual int get_ColData(int index)
@@ -1513,7 +1513,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_ColData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_ColData((int) (index));
+			return ocx.get_ColData(index);
 		}
 		
 		public virtual void set_ColAlignment(int index, short param0)
@@ -1522,7 +1522,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("set_ColAlignment", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.set_ColAlignment((int) (index), (short) ( param0));
+			ocx.set_ColAlignment(index, param0);
 		}
 		
 		public virtual short get_ColAlignment(int index)
@@ -1531,7 +1531,7 @@ namespace AxprjGridEntry
 			{
 				throw new AxHost.InvalidActiveXStateException("get_ColAlignment", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.get_ColAlignment((int) (index));
+			return ocx.get_ColAlignment(index);
 		}
 		
 		public virtual void Clear()
