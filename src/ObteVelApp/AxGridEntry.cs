@@ -1174,22 +1174,22 @@ namespace AxprjGridEntry
 			ocx.AddItem(item, index);
 		}
 		
-		public virtual bool IsEnableRow(ref short intCol)
+		public virtual bool IsEnableRow(ref short intRow)
 		{
 			if (ocx == null)
 			{
 				throw new AxHost.InvalidActiveXStateException("IsEnableRow", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ocx.IsEnableRow(ref intCol);
+			return ocx.IsEnableRow(ref intRow);
 		}
 		
-		public virtual void RowDisable(ref short intCol, ref bool blnDisable)
+		public virtual void RowDisable(ref short intRow, ref bool blnDisable)
 		{
 			if (ocx == null)
 			{
 				throw new AxHost.InvalidActiveXStateException("RowDisable", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ocx.RowDisable(ref intCol, ref blnDisable);
+			ocx.RowDisable(ref intRow, ref blnDisable);
 		}
 		
 		public virtual int ColorEnum(ref prjGridEntry.enumColors whatColor)

@@ -229,7 +229,7 @@ namespace prjGridEntry
 		public void ColMaxLength(ref short intCol, ref short intMaxLength) => maxLengths[intCol] = intMaxLength;
 		public short GetColMaxLength(ref short intCol) => Setting(maxLengths, intCol);
 		public bool IsEnableEdit(ref short intCol) => !disabledCols.Contains(intCol);
-		public bool IsEnableRow(ref short intCol) => !disabledRows.Contains(intCol);
+		public bool IsEnableRow(ref short intRow) => !disabledRows.Contains(intRow);
 
 		public void ColDisable(ref short intCol, ref bool blnDisable)
 		{
@@ -237,10 +237,10 @@ namespace prjGridEntry
 			PaintCells(grid.FixedRows, grid.Rows - 1, intCol, intCol);
 		}
 
-		public void RowDisable(ref short intCol, ref bool blnDisable)
+		public void RowDisable(ref short intRow, ref bool blnDisable)
 		{
-			_ = blnDisable ? disabledRows.Add(intCol) : disabledRows.Remove(intCol);
-			PaintCells(intCol, intCol, grid.FixedCols, grid.Cols - 1);
+			_ = blnDisable ? disabledRows.Add(intRow) : disabledRows.Remove(intRow);
+			PaintCells(intRow, intRow, grid.FixedCols, grid.Cols - 1);
 		}
 
 		private bool Disabled(int row, int col) => disabledCols.Contains(col) || disabledRows.Contains(row);

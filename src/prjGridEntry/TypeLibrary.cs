@@ -86,8 +86,8 @@ namespace prjGridEntry
 		void ControlsAppear(ref bool blnAppear);
 		double ColumnTotal(ref short intCol, ref short intTotalRow, ref short intTotalColumn);
 		void AddItem(string item, object index);
-		bool IsEnableRow(ref short intCol);
-		void RowDisable(ref short intCol, ref bool blnDisable);
+		bool IsEnableRow(ref short intRow);
+		void RowDisable(ref short intRow, ref bool blnDisable);
 		int ColorEnum(ref enumColors whatColor);
 		short PosAfterDecimal(ref string strTemp);
 		bool PressedDecimal(ref string strTemp);
